@@ -10,7 +10,7 @@ using Model = ObdeNex.Dd.Model;
 namespace Backend.Tests
 {
     /// <summary>
-    /// Jobs 1-12: the records of each entity through its BLL class, on the running MariaDB.
+    /// Jobs 1-13: the records of each entity through its BLL class, on the running MariaDB.
     /// </summary>
     public class RecordTests
     {
@@ -26,6 +26,22 @@ namespace Backend.Tests
         [Fact] public void Text() { RoundTrip(new BLL.Dd_Text(), new Model.Dd_Text(), "Text"); }
         [Fact] public void User() { RoundTrip(new BLL.Dd_User(), new Model.Dd_User(), "User"); }
         [Fact] public void Video() { RoundTrip(new BLL.Dd_Video(), new Model.Dd_Video(), "Video"); }
+
+        [Fact]
+        public void GetModelByCache_reads_the_record_once_and_then_from_the_cache()
+        {
+            // In the ASP.NET host, where the cache and the ModelCache setting of Web.config live.
+            Assert.Equal("Content1|True|True", Browser.Site.Run(ReadByCache, null));
+        }
+
+        private static object ReadByCache(string unused)
+        {
+            BLL.Dd_Suggest bll = new BLL.Dd_Suggest();
+            int id = bll.Add(Fill(new Model.Dd_Suggest(), "Suggest", 1));
+            Model.Dd_Suggest first = bll.GetModelByCache(id);
+            bll.Delete(id);
+            return first.Suggest_Content + "|" + ReferenceEquals(first, bll.GetModelByCache(id)) + "|" + (bll.GetModelByCache(-id) == null);
+        }
 
         /// <summary>
         /// Add, Exists, GetModel, Update, GetList (all, top and order), GetModelList, GetAllList,

@@ -1,0 +1,2 @@
+<%@ Page Language="C#" Inherits="GetCommand.BaseAdminUI" %>
+guarded content

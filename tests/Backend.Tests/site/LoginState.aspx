@@ -1,0 +1,2 @@
+<%@ Page Language="C#" %>
+IsLogin=<%= DotNet.FrameWork.Page.PageUtils.IsLogin %>

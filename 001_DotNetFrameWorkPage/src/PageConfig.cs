@@ -123,7 +123,7 @@ namespace DotNet.FrameWork.Page
         {
             if (oldcon.IndexOf("/UpLoad") == -1) return oldcon;
             char[] cont = oldcon.ToCharArray();
-            for (int n = cont.Length - 5; n > 0; n--)
+            for (int n = cont.Length - 6; n >= -1; n--)
                 if (cont[n + 1] == '/' && cont[n + 2] == 'U' && cont[n + 3] == 'p' && cont[n + 4] == 'L' && cont[n + 5] == 'o')
                     oldcon = oldcon.Insert(n + 1, WebImgUrl);
             return oldcon;

@@ -40,7 +40,8 @@ namespace GetCommand
                 string path4 = HttpContext.Current.Server.MapPath("/UpLoadImage/ErrorLog/");
                 // On failure the error text is appended to a log under /UpLoadImage/ErrorLog/, and
                 // the caller gets an empty string.
-                StreamWriter st = new StreamWriter(path4, true);
+                Directory.CreateDirectory(path4);
+                StreamWriter st = new StreamWriter(Path.Combine(path4, "ErrorLog.txt"), true);
                 st.WriteLine("错误时间：" + DateTime.Now.ToString() +
                 ",错误原因：" + ex.Message +
                 ex.StackTrace);

@@ -2,8 +2,8 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Text;
-using System.Web;
 using DotNet.FrameWork.Page;
 using GetCommand;
 using Xunit;
@@ -44,7 +44,8 @@ namespace Backend.Tests
         [Fact]
         public void TransCookie_decodes_the_cookie_value()
         {
-            Assert.Equal("管理员 a&b", Dd_TranCookie.TransCookie(HttpUtility.UrlEncode("管理员 a&b", Encoding.Default)));
+            string encoded = string.Concat(Encoding.Default.GetBytes("管理员 a&b").Select(b => "%" + b.ToString("X2")));
+            Assert.Equal("管理员 a&b", Dd_TranCookie.TransCookie(encoded));
         }
 
         [Fact]

@@ -127,7 +127,11 @@ namespace Backend.Tests
         }
     }
 
-    /// <summary>One visitor of the site: keeps its cookies and the form fields of the last page.</summary>
+    /// <summary>
+    /// One visitor of the site: keeps its cookies and the form fields of the last page.
+    /// Outside the ASP.NET host, Mono's HttpRuntime and HttpUtility.UrlEncode put the web
+    /// configuration in place of the test's App.config, so this side of the tests uses neither.
+    /// </summary>
     public class Browser
     {
         /// <summary>The one site of the test run, started on first use.</summary>
@@ -146,9 +150,9 @@ namespace Backend.Tests
         {
             StringBuilder form = new StringBuilder();
             foreach (Match hidden in Regex.Matches(Last.Body, "type=\"hidden\" name=\"(\\w+)\" id=\"\\w+\" value=\"([^\"]*)\""))
-                form.Append(hidden.Groups[1].Value + "=" + HttpUtility.UrlEncode(hidden.Groups[2].Value) + "&");
+                form.Append(hidden.Groups[1].Value + "=" + Uri.EscapeDataString(hidden.Groups[2].Value) + "&");
             for (int i = 0; i < fields.Length; i += 2)
-                form.Append(fields[i] + "=" + HttpUtility.UrlEncode(fields[i + 1]) + "&");
+                form.Append(fields[i] + "=" + Uri.EscapeDataString(fields[i + 1]) + "&");
             return Send(page, query, form.ToString());
         }
 

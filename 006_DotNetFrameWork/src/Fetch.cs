@@ -8,11 +8,11 @@ namespace DotNet.FrameWork.Common.Web
     public class Fetch
     {
         /// <summary>
-        /// 当前请求的完整 URL
+        /// 当前请求的 URL（路径和查询字符串）
         /// </summary>
         public static string CurrentUrl
         {
-            get { return HttpContext.Current.Request.Url.ToString(); }
+            get { return HttpContext.Current.Request.RawUrl; }
         }
     }
 }

@@ -31,8 +31,7 @@ namespace Backend.Tests
             Browser browser = new Browser();
             Site.Reply reply = browser.Get("Admin/Default.aspx");
             Assert.Equal(302, reply.Status);
-            Assert.StartsWith("/Admin/Admin_Login.aspx?returnurl=", reply.Location);
-            Assert.EndsWith("/Admin/Default.aspx", reply.Location);
+            Assert.Equal("/Admin/Admin_Login.aspx?returnurl=/Admin/Default.aspx", reply.Location);
 
             SignIn(browser, "returnurl=/Admin/Default.aspx");
             Assert.Equal("/Admin/Default.aspx", browser.Last.Location);

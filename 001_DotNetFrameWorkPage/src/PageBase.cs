@@ -36,10 +36,7 @@ namespace DotNet.FrameWork.Page
         /// </summary>
         private void PageBase_Load(object sender, System.EventArgs e)
         {
-            if(!this.Page.IsPostBack)
-            {
-                this.CheckState();
-            }
+            this.CheckState();
         }
 
         #region "页面错误处理 - >PageBase_Error(object sender, EventArgs e)"
@@ -53,7 +50,7 @@ namespace DotNet.FrameWork.Page
             string url=System.Web.HttpContext.Current.Server.UrlDecode(Fetch.CurrentUrl);
             string msg=exp.Message.ToString().Trim();
             s = "<link rel=\"stylesheet\" href=\"/css/top.css\">"; 
-            s += "<h1>页面错误:</h1><hr/>此页面发现一个意外错误，对此我们非常抱歉。此错误消息已通知系统管理员，请及时联系我们，我们会及时解决此问题！ <br/>错误发生位置： " + Request.Url.ToString() + "<br/>错误消息： <font class=\"ErrorMessage\">" + exp.Message.ToString() + "</font><hr/><b>Stack Trace:</b><br/>" + exp.ToString() + "</br><div align='center'><a href='javascript:window.close()'>关闭当前页面</a></div>";
+            s += "<h1>页面错误:</h1><hr/>此页面发现一个意外错误，对此我们非常抱歉。此错误消息已通知系统管理员，请及时联系我们，我们会及时解决此问题！ <br/>错误发生位置： " + Server.HtmlEncode(Request.Url.ToString()) + "<br/>错误消息： <font class=\"ErrorMessage\">" + Server.HtmlEncode(exp.Message.ToString()) + "</font><hr/><b>Stack Trace:</b><br/>" + Server.HtmlEncode(exp.ToString()) + "</br><div align='center'><a href='javascript:window.close()'>关闭当前页面</a></div>";
             Response.Write(s);
             Server.ClearError();
         }

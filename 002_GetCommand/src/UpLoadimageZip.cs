@@ -52,9 +52,10 @@ namespace GetCommand
         public static void Compress(Bitmap srcBitMap, string destFile, long level)
         {
             // FileMode.Create overwrites an existing file at destFile.
-            Stream s = new FileStream(destFile, FileMode.Create);
-            Compress(srcBitMap, s, level);
-            s.Close();
+            using (Stream s = new FileStream(destFile, FileMode.Create))
+            {
+                Compress(srcBitMap, s, level);
+            }
         }
 
         /// <summary> 
@@ -67,9 +68,10 @@ namespace GetCommand
         {
             // GDI+ needs the source stream to stay open while the bitmap is in use, so the caller
             // must not close it before this returns.
-            System.Drawing.Image image = new Bitmap(srcStream);
-            Compress((Bitmap)image, destFile, level);
-            image.Dispose();
+            using (System.Drawing.Image image = new Bitmap(srcStream))
+            {
+                Compress((Bitmap)image, destFile, level);
+            }
         }
 
         /// <summary> 
@@ -81,9 +83,10 @@ namespace GetCommand
         public static void Compress(Image srcImg, string destFile, long level)
         {
             // Copying into a new Bitmap lets any Image subtype reach the Bitmap overload.
-            System.Drawing.Bitmap image = new Bitmap(srcImg);
-            Compress(image, destFile, level);
-            image.Dispose();
+            using (System.Drawing.Bitmap image = new Bitmap(srcImg))
+            {
+                Compress(image, destFile, level);
+            }
         }
 
         /// <summary> 
@@ -96,9 +99,10 @@ namespace GetCommand
         {
             // The source file stays locked until the bitmap is disposed, so srcFile and destFile
             // must differ.
-            System.Drawing.Bitmap image = new Bitmap(srcFile);
-            Compress(image, destFile, level);
-            image.Dispose();
+            using (System.Drawing.Bitmap image = new Bitmap(srcFile))
+            {
+                Compress(image, destFile, level);
+            }
         }
 
     }

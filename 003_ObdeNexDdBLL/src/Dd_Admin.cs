@@ -86,8 +86,7 @@ namespace ObdeNex.Dd.BLL
 			{
 				try
 				{
-					// Runs only when the key is absent. Any exception is swallowed by the catch
-					// below, and null is returned.
+					// Runs only when the key is absent. Any exception goes on to the caller.
 					objModel = dal.GetModel(Admin_ID);
 					// Missing records are never cached, so each lookup of an unknown id reaches
 					// the data layer.
@@ -99,7 +98,7 @@ namespace ObdeNex.Dd.BLL
 						DotNet.FrameWork.Data.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch{ throw; }
 			}
 			// A cache hit hands back the shared cached instance, not a copy.
 			return (ObdeNex.Dd.Model.Dd_Admin)objModel;

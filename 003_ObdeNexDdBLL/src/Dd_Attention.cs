@@ -88,8 +88,7 @@ namespace ObdeNex.Dd.BLL
 			{
 				try
 				{
-					// Loaded only on a miss. A thrown exception is discarded by the empty catch,
-					// and the caller gets null.
+					// Loaded only on a miss. A thrown exception goes on to the caller.
 					objModel = dal.GetModel(Attention_ID);
 					// A null result skips caching, so absent ids are looked up again on every
 					// call.
@@ -101,7 +100,7 @@ namespace ObdeNex.Dd.BLL
 						DotNet.FrameWork.Data.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch{ throw; }
 			}
 			// Returns the cached object itself, shared by every caller until it expires.
 			return (ObdeNex.Dd.Model.Dd_Attention)objModel;

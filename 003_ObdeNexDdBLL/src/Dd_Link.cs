@@ -87,8 +87,7 @@ namespace ObdeNex.Dd.BLL
 			{
 				try
 				{
-					// Only hit when nothing is cached. Exceptions are swallowed by the catch
-					// below, so a failure returns null.
+					// Only hit when nothing is cached. Exceptions go on to the caller.
 					objModel = dal.GetModel(Link_ID);
 					// Null results are not cached, so a missing link queries the data layer each
 					// time.
@@ -101,7 +100,7 @@ namespace ObdeNex.Dd.BLL
 						DotNet.FrameWork.Data.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch{ throw; }
 			}
 			// Callers share the cached instance.
 			return (ObdeNex.Dd.Model.Dd_Link)objModel;

@@ -85,8 +85,8 @@ namespace ObdeNex.Dd.BLL
 			// lookup of an absent id queries the database again.
 			if (objModel == null)
 			{
-				// Any exception from the load or the cache write is swallowed, and the caller
-				// receives null, the same as for a missing record.
+				// Any exception from the load or the cache write goes on to the caller; null
+				// means a missing record.
 				try
 				{
 					objModel = dal.GetModel(Picture_ID);
@@ -101,7 +101,7 @@ namespace ObdeNex.Dd.BLL
 						DotNet.FrameWork.Data.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch{ throw; }
 			}
 			return (ObdeNex.Dd.Model.Dd_Picture)objModel;
 		}

@@ -85,8 +85,8 @@ namespace ObdeNex.Dd.BLL
 			// cached, so repeated lookups of a missing id query the database every time.
 			if (objModel == null)
 			{
-				// Any exception from the load or the cache write is swallowed. The caller then
-				// gets null, just as it would for a missing record.
+				// Any exception from the load or the cache write goes on to the caller; null
+				// means a missing record.
 				try
 				{
 					objModel = dal.GetModel(Reply_ID);
@@ -101,7 +101,7 @@ namespace ObdeNex.Dd.BLL
 						DotNet.FrameWork.Data.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch{ throw; }
 			}
 			return (ObdeNex.Dd.Model.Dd_Reply)objModel;
 		}

@@ -104,10 +104,10 @@ namespace ObdeNex.Dd.BLL
 						DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch{ throw; }
 			}
-			// Any exception from the read or the cache store is swallowed, so the caller gets null
-			// both when the record does not exist and when the lookup failed.
+			// Any exception from the read or the cache store goes on to the caller, so null means
+			// only that the record does not exist.
 			return (ObdeNex.Dd.Model.Dd_Reprint)objModel;
 		}
 

@@ -86,8 +86,7 @@ namespace ObdeNex.Dd.BLL
 			{
 				try
 				{
-					// Executed on a cache miss only. Exceptions are swallowed by the catch below,
-					// leaving a null result.
+					// Executed on a cache miss only. Exceptions go on to the caller.
 					objModel = dal.GetModel(Suggest_ID);
 					// A null result is not stored, so a missing id reaches the data layer on every
 					// call.
@@ -99,7 +98,7 @@ namespace ObdeNex.Dd.BLL
 						DotNet.FrameWork.Data.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch{ throw; }
 			}
 			// A hit returns the shared cached object.
 			return (ObdeNex.Dd.Model.Dd_Suggest)objModel;

@@ -88,8 +88,8 @@ namespace ObdeNex.Dd.BLL
 			{
 				try
 				{
-					// Only reached on a cache miss. If this call throws, the empty catch below
-					// swallows the error and the method returns null.
+					// Only reached on a cache miss. If this call throws, the error goes on to
+					// the caller.
 					objModel = dal.GetModel(User_ID);
 					// A null result is not cached, so an id with no record goes back to the data
 					// layer on every call.
@@ -101,7 +101,7 @@ namespace ObdeNex.Dd.BLL
 						DotNet.FrameWork.Data.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch{ throw; }
 			}
 			// Every cache hit returns the same cached instance, so changes to it are seen by later
 			// readers until it expires.

@@ -85,8 +85,8 @@ namespace ObdeNex.Dd.BLL
 			// of an absent id always hit the database.
 			if (objModel == null)
 			{
-				// Any exception from the load or the cache write is swallowed, and null is
-				// returned as if the record did not exist.
+				// Any exception from the load or the cache write goes on to the caller; null
+				// means a missing record.
 				try
 				{
 					objModel = dal.GetModel(Video_ID);
@@ -101,7 +101,7 @@ namespace ObdeNex.Dd.BLL
 						DotNet.FrameWork.Data.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch{ throw; }
 			}
 			return (ObdeNex.Dd.Model.Dd_Video)objModel;
 		}

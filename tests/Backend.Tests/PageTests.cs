@@ -26,12 +26,15 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void PageBase_sends_a_visitor_without_session_to_the_login_page_with_returnurl()
+        public void PageBase_sends_a_visitor_without_session_to_the_login_page_with_returnurl_on_a_postback_too()
         {
             Browser browser = new Browser();
             Site.Reply reply = browser.Get("Admin/Default.aspx");
             Assert.Equal(302, reply.Status);
             Assert.Equal("/Admin/Admin_Login.aspx?returnurl=/Admin/Default.aspx", reply.Location);
+            reply = browser.Post("Admin/Default.aspx", "", "__EVENTTARGET", "");
+            Assert.Equal(302, reply.Status);
+            Assert.DoesNotContain("<table>", reply.Body);
 
             SignIn(browser, "returnurl=/Admin/Default.aspx");
             Assert.Equal("/Admin/Default.aspx", browser.Last.Location);
@@ -84,11 +87,12 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void PageBase_Error_writes_the_error_page_for_a_page_that_throws()
+        public void PageBase_Error_writes_the_error_page_for_a_page_that_throws_with_the_error_text_encoded()
         {
             Site.Reply reply = new Browser().Get("Broken.aspx");
             Assert.Contains("<h1>页面错误:</h1>", reply.Body);
-            Assert.Contains("broken on purpose", reply.Body);
+            Assert.Contains("broken on purpose: &lt;b&gt;a&lt;/b&gt;", reply.Body);
+            Assert.DoesNotContain("<b>a</b>", reply.Body);
         }
 
         [Fact]

@@ -2,6 +2,6 @@
 <script runat="server">
     protected override void OnLoad(EventArgs e)
     {
-        throw new InvalidOperationException("broken on purpose");
+        throw new InvalidOperationException("broken on purpose: <b>a</b>");
     }
 </script>
